@@ -7,7 +7,7 @@ sed -e "s|/sys/class/thermal|$tmp|" -e 's|"10"|"1"|' App.config > out/ThermalCon
 mono out/ThermalControl.exe > /dev/null &
 trap 'kill $(jobs -p); rm -r $tmp' EXIT
 url=http://localhost:8000/ThermalControl
-curl -so /dev/null --retry-connrefused --retry 30 $url
+curl -so /dev/null --retry-connrefused --retry 6 $url
 pass=0 fail=0
 
 call() {
